@@ -7,7 +7,6 @@ public class Program
 {
     public static void Scenes()
     {
-        SceneManager.scenes["About"] = () => { };
         SceneManager.scenes["Gameplay Screen"] = () =>
         {
             var explosion = new GameObject();

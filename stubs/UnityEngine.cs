@@ -19,6 +19,10 @@ public class Object
         routines.Add((owner, routine));
     }
 
+    // Unity's null: a component whose object left the scene
+    public static bool operator ==(Object a, Object b) => Equals(a is Component { gameObject: { } g } && !scene.Contains(g) ? null : a, b);
+    public static bool operator !=(Object a, Object b) => !(a == b);
+
     public static GameObject Instantiate(GameObject original, Vector3 position, Quaternion rotation) =>
         new(original.components.Select(c => (Component)c.MemberwiseClone()).ToArray()) { transform = { position = position } };
 

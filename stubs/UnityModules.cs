@@ -1,4 +1,4 @@
-// Stand-in for Unity's UI, scenes and maths: Unity does not run here
+// Stand-in for Unity's UI, scenes and maths
 namespace UnityEngine.UI
 {
     public class Text : Component

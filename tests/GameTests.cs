@@ -4,9 +4,6 @@ using static UnityEngine.Object;
 
 public class GameTests
 {
-    // In Unity a destroyed ScoreManager equals null
-    public GameTests() => ScoreManager.instance = null;
-
     static void Play(int frames)
     {
         while (frames-- > 0)
@@ -64,14 +61,14 @@ public class GameTests
     }
 
     [Fact]
-    public void AboutShowsBackButton()
+    public void ReloadStartsTheGameAgain()
     {
-        Program.Scenes();
+        FirstBall();
         var levelLoader = new LevelLoader { backButton = new GameObject() };
         new GameObject(levelLoader);
         Assert.False(levelLoader.backButton.activeSelf);
         levelLoader.Reload();
-        Assert.Empty(scene);
-        Assert.True(levelLoader.backButton.activeSelf);
+        Play(1);
+        Assert.Single(FindObjectsOfType<GameTimer>());
     }
 }

@@ -18,7 +18,6 @@ public class LevelLoader : MonoBehaviour
     public void Reload()
     {
         SceneManager.LoadScene("Gameplay Screen");
-        SceneManager.LoadScene("About");
         backButton.SetActive(true);
     }
 
